@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WPF: a command that runs an action.
+// Stand-in for Telerik UI for WPF.
 namespace Telerik.Windows.Controls
 {
     using System;

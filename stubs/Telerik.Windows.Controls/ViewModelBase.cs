@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WPF: the base class of the program's view models.
+// Stand-in for Telerik UI for WPF.
 namespace Telerik.Windows.Controls
 {
     public abstract class ViewModelBase

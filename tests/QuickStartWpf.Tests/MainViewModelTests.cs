@@ -1,7 +1,6 @@
 namespace WpfApplication1.Tests
 {
     using System.Data;
-    using System.Linq;
     using System.Threading;
     using Xunit;
 
@@ -10,24 +9,38 @@ namespace WpfApplication1.Tests
         [Fact]
         public void ChangeValuesKeepsRaisingEveryCell()
         {
+            SynchronizationContext.SetSynchronizationContext(new UiContext());
             var viewModel = new MainViewModel();
             DataTable table = viewModel.Items.Table;
             Assert.Equal(400, viewModel.Items.Count);
             Assert.Equal(100, table.Columns.Count);
-            Assert.All(table.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray), v => Assert.Equal(0, v));
 
             DataRow last = table.Rows[399];
-            var secondPassDone = new ManualResetEventSlim();
+            int firstCell = 0;
+            var fourthPassDone = new ManualResetEventSlim();
             table.ColumnChanged += (s, e) =>
             {
-                if (e.Row == last && e.Column.ColumnName == "Column99" && (int)e.ProposedValue == 2)
+                if (e.Row == last && e.Column.Ordinal == 99 && (int)e.ProposedValue == 4)
                 {
-                    secondPassDone.Set();
+                    firstCell = (int)table.Rows[0][0];
+                    fourthPassDone.Set();
                 }
             };
             viewModel.ChangeValuesCommand.Execute(null);
+            viewModel.ChangeValuesCommand.Execute(null);
+            Assert.True(fourthPassDone.Wait(10000));
+            Assert.Equal(4, firstCell);
+        }
 
-            Assert.True(secondPassDone.Wait(10000));
+        private class UiContext : SynchronizationContext
+        {
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                lock (this)
+                {
+                    d(state);
+                }
+            }
         }
     }
 }

@@ -2,6 +2,7 @@ namespace WpfApplication1
 {
     using System.Data;
     using System.Linq;
+    using System.Threading;
     using System.Threading.Tasks;
     using Telerik.Windows.Controls;
 
@@ -46,16 +47,20 @@ namespace WpfApplication1
 
         private void changeValues()
         {
+            var context = SynchronizationContext.Current;
             var task = new Task(() => {
                 while (true)
                 {
-                    foreach (DataRow r in _data.Rows)
+                    context.Send(o =>
                     {
-                        for (int i = 0; i < r.ItemArray.Count(); i++)
+                        foreach (DataRow r in _data.Rows)
                         {
-                            r[i] = (int)r[i] + 1;
+                            for (int i = 0; i < r.ItemArray.Count(); i++)
+                            {
+                                r[i] = (int)r[i] + 1;
+                            }
                         }
-                    }
+                    }, null);
                 }                
             });
 
