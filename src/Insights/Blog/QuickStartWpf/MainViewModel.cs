@@ -18,7 +18,7 @@ namespace WpfApplication1
                 this._data.Columns.Add(new DataColumn(string.Format("Column{0}", c), typeof(int)));
             }
 
-            for (int c = 0; c < 400; c++)
+            for (int i = 0; i < 400; i++)
             {
                 DataRow dr = this._data.NewRow();
                 for (int j = 0; j < 100; j++)
